@@ -32,8 +32,8 @@ public class Scene
         UnityEngine.Input.KeyDown = line == "t" ? KeyCode.T : KeyCode.None;
         Switcher.Update();
         string state = "player shown " + Player.activeSelf + ", in vehicle " + (Player.transform.parent == Vehicle.transform) + ", prompt " + Prompt.activeSelf;
-        foreach (Component component in Vehicle.components)
-            state += ", " + component.GetType().Name + " " + component.active;
+        foreach (Behaviour component in Vehicle.components)
+            state += ", " + component.GetType().Name + " " + component.enabled;
         return state;
     }
 

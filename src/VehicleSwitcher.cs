@@ -65,7 +65,7 @@ public class VehicleSwitcher : MonoBehaviour
             componentName = ((string[]) components)[index];
             // Each name must match a component on Vehicle; otherwise GetComponent returns null and
             // this throws, leaving later components unchanged.
-            Vehicle.GetComponent(componentName).active = true;
+            ((Behaviour) Vehicle.GetComponent(componentName)).enabled = true;
             index++;
         }
     }
@@ -79,7 +79,7 @@ public class VehicleSwitcher : MonoBehaviour
         while (index < count)
         {
             componentName = ((string[]) components)[index];
-            Vehicle.GetComponent(componentName).active = false;
+            ((Behaviour) Vehicle.GetComponent(componentName)).enabled = false;
             index++;
         }
     }

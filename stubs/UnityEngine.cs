@@ -11,8 +11,9 @@ namespace UnityEngine
         public static bool GetKeyDown(KeyCode key) { return KeyDown == key; }
     }
 
-    public class Component { public bool active; }
-    public class MonoBehaviour : Component { }
+    public class Component { }
+    public class Behaviour : Component { public bool enabled; }
+    public class MonoBehaviour : Behaviour { }
     public class Collider : Component { }
     public class Transform { public Transform parent; }
 

@@ -1,4 +1,3 @@
-// Drives the example Scene frame by frame and checks the state line it returns.
 using System;
 using Xunit;
 
