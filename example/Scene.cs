@@ -29,7 +29,7 @@ public class Scene
             Switcher.OnTriggerEnter(Player.collider);
         if (line == "exit")
             Switcher.OnTriggerExit(Player.collider);
-        UnityEngine.Input.KeyDown = line == "t" ? KeyCode.T : KeyCode.None;
+        Input.KeyDown = line == "t" ? KeyCode.T : KeyCode.None;
         Switcher.Update();
         string state = "player shown " + Player.activeSelf + ", in vehicle " + (Player.transform.parent == Vehicle.transform) + ", prompt " + Prompt.activeSelf;
         foreach (Behaviour component in Vehicle.components)

@@ -13,10 +13,9 @@ public class VehicleSwitcher : MonoBehaviour
 
     public virtual void Update()
     {
-        bool expectedInside = true;
         // T counts only while the player is in the trigger. Even key_pressed means on foot, odd
         // means in the vehicle; each branch increments it once, so presses alternate.
-        if (insideTrigger == expectedInside && UnityEngine.Input.GetKeyDown(UnityEngine.KeyCode.T))
+        if (insideTrigger && Input.GetKeyDown(KeyCode.T))
             if (key_pressed % 2 == 0)
             {
                 Player.SetActive(false);
