@@ -57,11 +57,11 @@ public class VehicleSwitcher : MonoBehaviour
     {
         string componentName;
         int index = 0;
-        Array components = VehicleComponents;
+        string[] components = VehicleComponents;
         int count = components.Length;
         while (index < count)
         {
-            componentName = ((string[]) components)[index];
+            componentName = components[index];
             // Each name must match a component on Vehicle; otherwise GetComponent returns null and
             // this throws, leaving later components unchanged.
             ((Behaviour) Vehicle.GetComponent(componentName)).enabled = true;
@@ -73,11 +73,11 @@ public class VehicleSwitcher : MonoBehaviour
     {
         string componentName;
         int index = 0;
-        Array components = VehicleComponents;
+        string[] components = VehicleComponents;
         int count = components.Length;
         while (index < count)
         {
-            componentName = ((string[]) components)[index];
+            componentName = components[index];
             ((Behaviour) Vehicle.GetComponent(componentName)).enabled = false;
             index++;
         }
